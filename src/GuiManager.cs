@@ -1,5 +1,4 @@
 using UnityEngine;
-using Assets.PhysicVheicle.scripts;
 using UnityEngine.SocialPlatforms;
 using UnityEngine.UI;
 
@@ -540,6 +539,8 @@ public class GuiManager : MonoBehaviour {
 	public void Levelbackbtn() {
 		SoundManager.Instance.s1[0].Play();
 		
+		// Missionbackbtn hid every vehicle: a reset VN2 makes Update show vehicle VN again.
+		VN2 = -1;
 		panel[0].SetActive(false);
 		panel[1].SetActive(true);
 		panel[2].SetActive(false);
@@ -1080,8 +1081,7 @@ public class GuiManager : MonoBehaviour {
 			{
 					
 				
-				// VN1 branch never assigns VN2, so with VN left at 1 this block reruns every
-				// frame; the other four branches set VN2 and run once per change of VN.
+				// Each branch records VN2, so it runs once per change of VN.
 				if(VN == 1 && VN != VN2)
 				{
 					
@@ -1101,7 +1101,7 @@ public class GuiManager : MonoBehaviour {
 					
 					
 					
-					VN = VN;
+					VN2 = VN;
 				}
 				else if(VN == 2 && VN != VN2)
 				{

@@ -43,6 +43,7 @@ public class TheCpu : MonoBehaviour {
 			totalscore =PlayerPrefs.GetInt ("totalscore");
 		}
 		Panels = false;
+		wingsDamaged.LevelfailedHit = false;
 		Environment [0].SetActive (true);
 		Environment [1].SetActive (true);
 		Environment [2].SetActive (true);
