@@ -15,12 +15,11 @@ public class FadeEffectIn : MonoBehaviour {
 	}
 
 	public Color colorToFadeTo;
-	public float fadeSpeed = 1f;
 	void Awake(){
 		instance = this;
 	}
 	void Update () {
 		Image image = GetComponent<Image>();
-		image.color = Color.Lerp(image.color, colorToFadeTo, fadeSpeed * Time.deltaTime);
+		image.color = Color.Lerp(image.color, colorToFadeTo, Time.deltaTime);
 	}
 }

@@ -8,7 +8,7 @@ namespace UnityEngine
 {
 	public static class PlayerPrefs
 	{
-		const string File = "playerprefs.txt";
+		const string FileName = "playerprefs.txt";
 		static Dictionary<string, int> values;
 
 		static Dictionary<string, int> Values
@@ -17,8 +17,8 @@ namespace UnityEngine
 			{
 				if (values == null)
 				{
-					values = System.IO.File.Exists(File)
-						? System.IO.File.ReadAllLines(File).Select(l => l.Split('=')).ToDictionary(p => p[0], p => int.Parse(p[1]))
+					values = File.Exists(FileName)
+						? File.ReadAllLines(FileName).Select(l => l.Split('=')).ToDictionary(p => p[0], p => int.Parse(p[1]))
 						: new Dictionary<string, int>();
 				}
 				return values;
@@ -49,7 +49,7 @@ namespace UnityEngine
 
 		static void Save()
 		{
-			System.IO.File.WriteAllLines(File, Values.Select(p => p.Key + "=" + p.Value));
+			File.WriteAllLines(FileName, Values.Select(p => p.Key + "=" + p.Value));
 		}
 	}
 }
