@@ -32,6 +32,7 @@ public class TheCpu : MonoBehaviour {
 	bool ratehide;
 	public bool adbolf;
 	bool scoremax;
+	bool levelcompleted;
 	void Start () {
 		adbool=true;
 		adbolf=true;
@@ -210,7 +211,7 @@ public class TheCpu : MonoBehaviour {
 		Panels=true;
 		LevelFailed.SetActive (true);	
 		WaterFailed.LevelFails = false;
-		// Update may call this more than once per failure. The flag limits the fail ad to one per
+		// Each water contact or building hit calls this. The flag limits the fail ad to one per
 		// scene load.
 		if(adbolf)
 		{
@@ -353,6 +354,7 @@ public class TheCpu : MonoBehaviour {
 	public void Resume(){
 		Panels=false;
 		Pause.SetActive (false);	
+		CancelInvoke("Pause_Ad");
 		Time.timeScale = 1;
 		WaterFailed.LevelFails = false;
 		AdsManager.Instance.HideBanner(); 
@@ -383,12 +385,12 @@ public class TheCpu : MonoBehaviour {
 		}
 	}
 	/// <summary>
-	/// While checkpoint stays at 0 or below, every frame schedules another levelcomplete. The
-	/// once-only flags keep the score, rate prompt and ad from repeating.
+	/// Once checkpoint reaches 0 or below, levelcomplete is scheduled a single time.
 	/// </summary>
 	void Update () {
-		if (checkpoint <= 0) {
+		if (checkpoint <= 0 && !levelcompleted) {
 			Invoke("levelcomplete",3);
+			levelcompleted=true;
 		}
 		// Clearing the flag at once means one water contact schedules one failure.
 		if (WaterFailed.LevelFails) {
@@ -396,11 +398,11 @@ public class TheCpu : MonoBehaviour {
 			Invoke("levelfailed",1);
 			WaterFailed.LevelFails = false;
 		}
-		// This flag is not cleared here, so failure is scheduled every frame. adbolf keeps the ad
-		// to one.
+		// Cleared at once too, so one building hit schedules one failure.
 		if (wingsDamaged.LevelfailedHit) {
 			SoundManager.Instance.s1[2].Play();
 			Invoke("levelfailed",3);
+			wingsDamaged.LevelfailedHit = false;
 		}
 	}
 	/// <summary>

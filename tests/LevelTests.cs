@@ -40,7 +40,9 @@ public class LevelTests : Session
 		Assert.False(Active("LevelComplete"));
 		string output = Play("enter Checkpoint Player", "wait 2.9");
 		Assert.False(Active("LevelComplete"));
-		output += Play("wait 0.5", "click TheCpu levelcomplete");
+		output += Play("wait 0.5");
+		Assert.Equal(1, Count(output, "sound: level complete"));
+		output += Play("click TheCpu levelcomplete");
 		Assert.True(Active("LevelComplete"));
 		Assert.False(Active("rateUspanel"));
 		Assert.StartsWith("sound: level complete", output);
@@ -121,6 +123,7 @@ public class LevelTests : Session
 		Assert.True(Active("LevelFailed"));
 		Assert.Contains("sound: level failed", output);
 		Assert.Equal(1, Count(output, "ad: interstitial shown"));
+		Assert.Equal("", Play("wait 1"));
 	}
 
 	[Fact]
@@ -143,6 +146,8 @@ public class LevelTests : Session
 		Assert.False(Active("Pause"));
 		Assert.Equal(1f, Time.timeScale);
 		Assert.Contains("ad: banner hidden", output);
+		Play("click TheCpu pause", "wait 0.1", "click TheCpu Resume", "wait 0.5");
+		Assert.Equal(1f, Time.timeScale);
 	}
 
 	[Fact]

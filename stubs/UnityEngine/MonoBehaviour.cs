@@ -13,6 +13,12 @@ namespace UnityEngine
 			Engine.invocations.Add(new Engine.Invocation { due = Engine.time + time, target = this, method = methodName });
 		}
 
+		/// <summary>Drops the calls of that method of this script that Invoke has scheduled.</summary>
+		public void CancelInvoke(string methodName)
+		{
+			Engine.invocations.RemoveAll(i => i.target == this && i.method == methodName);
+		}
+
 		public static void print(object message)
 		{
 			Engine.Print(Convert.ToString(message));
