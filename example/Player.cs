@@ -15,7 +15,6 @@ public static class Player
 		Scenes.Register();
 		Engine.LoadLevel(1);
 		Engine.Frame();
-		Engine.Flush();
 	}
 
 	/// <summary>
@@ -47,7 +46,6 @@ public static class Player
 		{
 			Console.WriteLine("commands: click Script method [argument] | enter Script tag | wait seconds | show");
 		}
-		Engine.Flush();
 	}
 
 	/// <summary>A button press: calls the public method of the active script, with the argument where it takes one.</summary>

@@ -25,8 +25,6 @@ namespace UnityEngine
 		internal static double time;
 		internal static int loadedLevel = -1, pendingLevel = -1;
 		internal static string loadedLevelName;
-		static string lastLine;
-		static int repeats;
 
 		public static bool quit { get; internal set; }
 
@@ -114,28 +112,10 @@ namespace UnityEngine
 			info?.Invoke(target, BindingFlags.DoNotWrapExceptions, null, arguments, null);
 		}
 
-		/// <summary>Writes what a player sees or hears. A line that repeats the last one is counted, as the console collapses it.</summary>
+		/// <summary>Writes what a player sees or hears.</summary>
 		public static void Print(string line)
 		{
-			if (line == lastLine)
-			{
-				repeats++;
-				return;
-			}
-			Flush();
 			Console.WriteLine(line);
-			lastLine = line;
-		}
-
-		/// <summary>Writes how often the last line repeated.</summary>
-		public static void Flush()
-		{
-			if (repeats > 0)
-			{
-				Console.WriteLine("  (" + repeats + " times more)");
-			}
-			repeats = 0;
-			lastLine = null;
 		}
 
 		static List<MonoBehaviour> ActiveScripts()
