@@ -2,7 +2,6 @@ using UnityEngine;
 public class wingsDamaged : MonoBehaviour {
 	public Transform spawnlocation;
 	public GameObject[] whattospawn;
-	private GameObject myprefabclone1;
 	public static bool LevelfailedHit;
 	// Use this for initialization
 	void Start () {
@@ -16,8 +15,8 @@ public class wingsDamaged : MonoBehaviour {
 		if(other.tag == "Building"){
 			print("Blast..................................... ");
 			
-			myprefabclone1 = (GameObject)Instantiate (whattospawn[0], spawnlocation.transform.position , Quaternion.identity);
-			myprefabclone1 = (GameObject)Instantiate (whattospawn[1], spawnlocation.transform.position , Quaternion.identity);
+			Instantiate (whattospawn[0], spawnlocation.transform.position , Quaternion.identity);
+			Instantiate (whattospawn[1], spawnlocation.transform.position , Quaternion.identity);
 			LevelfailedHit = true;
 		}
 	}
